@@ -153,10 +153,10 @@ namespace Erato
                 writer.WriteStartElement("score-partwise");
                 writer.WriteStartElement("part");//這裡寫入是為了讓後面的<measure></measure>標籤可以位於<partr></part>裡面
                 writer.WriteAttributeString("id", "P1");//這裡寫入是為了讓後面的<measure></measure>標籤可以位於<partr></part>裡面
-                if (i + 1 < total_measure)//三小節一組的第一小節
+                if (i + 1 <= total_measure)//三小節一組的第一小節
                 {
                     // XPath position() counts from 1, so group i takes the measures at positions
-                    // i+1 to i+3.
+                    // i+1 to i+3, as far as the last measure.
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 1) + "]");
                     // SetAttribute changes the measure inside xd only; draw_score on disk keeps
                     // its original numbers. Each group is renumbered 1 to 3 so it reads as a score
@@ -169,7 +169,7 @@ namespace Erato
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
-                if (i + 2 < total_measure)//三小節一組的第二小節
+                if (i + 2 <= total_measure)//三小節一組的第二小節
                 {
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 2) + "]");
                     new_xe.SetAttribute("number", "2");
@@ -178,7 +178,7 @@ namespace Erato
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
-                if (i + 3 < total_measure)//三小節一組的第三小節
+                if (i + 3 <= total_measure)//三小節一組的第三小節
                 {
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 3) + "]");
                     new_xe.SetAttribute("number", "3");
@@ -295,7 +295,7 @@ namespace Erato
                 writer.WriteStartElement("score-partwise");
                 writer.WriteStartElement("part");//這裡寫入是為了讓後面的<measure></measure>標籤可以位於<partr></part>裡面
                 writer.WriteAttributeString("id", "P1");//這裡寫入是為了讓後面的<measure></measure>標籤可以位於<partr></part>裡面
-                if (i + 1 < total_measure)//三小節一組的第一小節
+                if (i + 1 <= total_measure)//三小節一組的第一小節
                 {
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 1) + "]");
                     new_xe.SetAttribute("number", "1");
@@ -304,7 +304,7 @@ namespace Erato
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
-                if (i + 2 < total_measure)//三小節一組的第二小節
+                if (i + 2 <= total_measure)//三小節一組的第二小節
                 {
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 2) + "]");
                     new_xe.SetAttribute("number", "2");
@@ -313,7 +313,7 @@ namespace Erato
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
-                if (i + 3 < total_measure)//三小節一組的第三小節
+                if (i + 3 <= total_measure)//三小節一組的第三小節
                 {
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 3) + "]");
                     new_xe.SetAttribute("number", "3");
@@ -581,7 +581,10 @@ namespace Erato
             tabControl1.Alignment = TabAlignment.Right;
             tabControl1.Appearance = TabAppearance.FlatButtons;
             tabControl1.SizeMode = TabSizeMode.Fixed;
-            tabControl1.ItemSize = new Size(0, 1);
+            // Mono repaints on every ItemSize set, even to the same size, which would call this
+            // handler again without end, so the size is set only when it differs.
+            if (tabControl1.ItemSize != new Size(0, 1))
+                tabControl1.ItemSize = new Size(0, 1);
             tabControl1.DrawMode = TabDrawMode.OwnerDrawFixed;
         }
     }

@@ -254,7 +254,7 @@ namespace Erato
             // When the command starts with a quote, cmd /c strips its first and last quote. The
             // whole command is wrapped in one extra pair so the quoted exe and file paths survive.
             // cmd is used at all because the > redirect into mftext_temp is shell syntax.
-            mftext.StartInfo.Arguments = "/c \"\"" + Application.StartupPath + "\\mftext.exe\" \"" + MIDIsound_filePath + "\" > \"" + mftext_temp + "\"\"";
+            mftext.StartInfo.Arguments = "/c \"\"" + Path.Combine(Application.StartupPath, "mftext.exe") + "\" \"" + MIDIsound_filePath + "\" > \"" + mftext_temp + "\"\"";
             mftext.StartInfo.UseShellExecute = true;
             mftext.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden; //然後讓它在背景執行
             mftext.StartInfo.CreateNoWindow = true;
@@ -313,7 +313,7 @@ namespace Erato
             meter.StartInfo.FileName = "cmd.exe";
             // meter.exe reads mftext_temp only after mftext_Exited has reduced it to valid Note
             // lines.
-            meter.StartInfo.Arguments = "/c \"\"" + Application.StartupPath + "\\meter.exe\" \"" + mftext_temp + "\" > \"" + meter_temp + "\"\"";
+            meter.StartInfo.Arguments = "/c \"\"" + Path.Combine(Application.StartupPath, "meter.exe") + "\" \"" + mftext_temp + "\" > \"" + meter_temp + "\"\"";
             meter.StartInfo.UseShellExecute = true;
             meter.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden; //然後讓它在背景執行
             meter.StartInfo.CreateNoWindow = true;
@@ -404,7 +404,7 @@ namespace Erato
             grouper.StartInfo.WorkingDirectory = System.Environment.GetEnvironmentVariable("windir") + "\\system32"; //因為要執行cmd，設定它的工作目錄
             grouper.StartInfo.FileName = "cmd.exe";
             // The output goes to grouper_file, which fillMelismaResult parses next.
-            grouper.StartInfo.Arguments = "/c \"\"" + Application.StartupPath + "\\grouper.exe\" \"" + meter_temp + "\"  > \"" + grouper_file + "\"\"";
+            grouper.StartInfo.Arguments = "/c \"\"" + Path.Combine(Application.StartupPath, "grouper.exe") + "\" \"" + meter_temp + "\"  > \"" + grouper_file + "\"\"";
             grouper.StartInfo.UseShellExecute = true;
             grouper.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden; //然後讓它在背景執行
             grouper.StartInfo.CreateNoWindow = true;
@@ -561,13 +561,14 @@ namespace Erato
             RevisedXML.LoadXml(xmlcontents);
 
             // phrase_start holds indexes among the pitched notes read from the grouper file, but
-            // MusicXML note elements include rests too. Each rest found before a start pushes that
-            // start one element later. The loop bound is read again on each pass, so the newly
-            // covered element is checked as well. For example, with elements N, R, N, N, pitched
-            // index 2 becomes element index 3, which is position 4.
+            // MusicXML note elements include rests too. Each rest found up to a start pushes that
+            // start one element later. The loop bound is read again on each pass, and includes the
+            // start itself, so the newly covered element is checked as well. For example, with
+            // elements N, R, N, N, pitched index 2 becomes element index 3, which is position 4, and
+            // with N, R, N pitched index 1 becomes element index 2, not the rest.
             for (int j = 0; j < phrase_total; j++)
             {
-                for (int i = 0; i < phrase_start[j]; i++)
+                for (int i = 0; i <= phrase_start[j]; i++)
                 {
                     // /descendant::note[position()=k] picks the k-th note element of the whole
                     // document in document order, across measures and parts, whereas //note[k]
@@ -597,13 +598,13 @@ namespace Erato
                 slur.SetAttribute("number", "1");
                 notations.AppendChild(slur);
             }
-            // Rests between the adjusted start and the end each push the end one element later,
-            // again with a bound that is read again on each pass. After both passes phrase_start
-            // and phrase_end are element indexes, no longer indexes into phrase, so they must not
-            // be shifted a second time.
+            // Rests up to the end, in this phrase and before it, each push the end one element
+            // later, again with a bound that is read again on each pass. After both passes
+            // phrase_start and phrase_end are element indexes, no longer indexes into phrase, so
+            // they must not be shifted a second time.
             for (int j = 0; j < phrase_total; j++)
             {
-                for (int i = phrase_start[j]; i < phrase_end[j]; i++)
+                for (int i = 0; i <= phrase_end[j]; i++)
                 {
                     string se = "/descendant::note[position()=" + (i + 1) + "]";
                     XmlNode now = RevisedXML.SelectSingleNode(se);

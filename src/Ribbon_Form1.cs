@@ -9,6 +9,7 @@ using System.Linq;
 using Sanford.Multimedia;
 using Sanford.Multimedia.Midi;
 using Sanford.Multimedia.Midi.UI;
+using StoppedEventArgs = Sanford.Multimedia.Midi.StoppedEventArgs;
 using System.IO;//FileStreamクラスのため！
 
 namespace Erato
@@ -24,10 +25,10 @@ namespace Erato
                         //画像変更
             pictureBox1.Image = imageList1.Images[12];
             XDocument XDoc = XDocument.Load(dlg.FileName);
-                        // Keeps the folder of the opened file with its trailing backslash. For
-                        // example, C:\music\song.xml gives C:\music\. The related file names are
-                        // appended to this.
-                        IEEE1599file_folderPath = dlg.FileName.Remove(dlg.FileName.LastIndexOf("\\")) + "\\" ;
+                        // Keeps the folder of the opened file with its trailing separator. For
+                        // example, C:\music\song.xml gives C:\music\ (and /music/song.xml gives
+                        // /music/). The related file names are appended to this.
+                        IEEE1599file_folderPath = dlg.FileName.Remove(dlg.FileName.LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar;
             //楽曲タイトル表示
             var descriptions = from item in XDoc.Elements("ieee1599").Elements("general").Elements("description")
             select item; //出力内容
