@@ -3,8 +3,7 @@
 # the tools and cmd.exe in bin/ are found on PATH, windir holds the system32 folder that the
 # analysis starts cmd.exe in, and MONO_IOMAP lets the paths that the code joins with "\" open.
 here=$(cd "$(dirname "$0")" && pwd)
-export windir="${windir:-$here/bin/windows}"
-mkdir -p "$windir/system32"
-export PATH="$here/bin:$PATH"
+export windir="$here/bin/windows"
+export PATH="$windir/system32:$PATH"
 export MONO_IOMAP=all
 exec mono "$here/bin/Erato.exe" "$@"

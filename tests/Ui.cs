@@ -103,12 +103,11 @@ namespace Erato.Tests
                     if (seen != null)
                         seen(dialog);
                     foreach (Control control in dialog.Controls)
-                    {
-                        if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown && !control.GetType().Name.StartsWith("Dir"))
+                        if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
                             control.Text = fileName;
+                    foreach (Control control in dialog.Controls)
                         if (control is Button && control.Text == (fileName == null ? "Cancel" : "Open"))
                             ((Button)control).PerformClick();
-                    }
                     dialog.Close();
                     return;
                 }
