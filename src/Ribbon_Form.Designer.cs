@@ -20,7 +20,8 @@ namespace Erato {
         }
 
         private void ribbonButton17_Click(object sender, System.EventArgs e) {
-            if (current_score + 3 > total_measure / 3 + 1)
+            // The next page starts three groups on and must be one of the (total_measure + 2) / 3 groups.
+            if (current_score + 3 >= (total_measure + 2) / 3)
                 return;
             else
                 redraw(current_score + 3);
@@ -38,22 +39,22 @@ namespace Erato {
             current_score = number;
             if (type == 0) {
                 incipitViewer1.LoadFromXmlString(display_score[number]);
-                if (number + 2 < size)
+                if (number + 1 < size)
                     incipitViewer2.LoadFromXmlString(display_score[number + 1]);
                 else
                     incipitViewer2.Visible = false;
-                if (number + 3 < size)
+                if (number + 2 < size)
                     incipitViewer3.LoadFromXmlString(display_score[number + 2]);
                 else
                     incipitViewer3.Visible = false;
             }
             else {
                 incipitViewer1.LoadFromXmlString(display_score2[number]);
-                if (number + 2 < size)
+                if (number + 1 < size)
                     incipitViewer2.LoadFromXmlString(display_score2[number + 1]);
                 else
                     incipitViewer2.Visible = false;
-                if (number + 3 < size)
+                if (number + 2 < size)
                     incipitViewer3.LoadFromXmlString(display_score2[number + 2]);
                 else
                     incipitViewer3.Visible = false;

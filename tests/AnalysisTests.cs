@@ -1,0 +1,102 @@
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Erato.Tests
+{
+    /// <summary>
+    /// Job 7: the phrase analysis through cmd.exe, mftext, meter and grouper, and the rules that
+    /// the form applies to their output.
+    /// </summary>
+    public class AnalysisTests
+    {
+        private static string Text(Ribbon_Form form, string name)
+        {
+            return Ui.Run(() => Ui.Get<Control>(form, name).Text);
+        }
+
+        private static int[] Phrases(Ribbon_Form form)
+        {
+            return ((IEnumerable)Ui.Get<object>(form, "phrase")).Cast<object>().Select(n => Ui.Get<int>(n, "phrase")).ToArray();
+        }
+
+        [Fact]
+        public void AnalysisRunsToTheEndAndListsPhrasesAndNotes()
+        {
+            Ribbon_Form form = Ui.Open();
+            Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
+            Assert.True(Ui.WaitFor(() => Text(form, "label20") == "完成"));
+            Assert.Equal(100, Ui.Run(() => Ui.Get<ProgressBar>(form, "progressBar1").Value));
+            Assert.Equal("100%", Text(form, "label21"));
+            for (int n = 1; n <= 7; n++)
+                Assert.NotNull(Ui.Run(() => Ui.Get<PictureBox>(form, "pictureBox" + n).Image));
+            Assert.Equal("4", Text(form, "textBox15"));
+            Assert.Equal("24", Text(form, "textBox16"));
+            Assert.Equal("6", Text(form, "textBox17"));
+            ListBox phrases = Ui.Get<ListBox>(form, "listBox3");
+            ListBox notes = Ui.Get<ListBox>(form, "listBox4");
+            Ui.Run(() => phrases.SelectedIndex = 1);
+            Assert.Equal("1200", Text(form, "textBox22"));
+            Assert.Equal("2085", Text(form, "textBox21"));
+            Assert.Equal(5, Ui.Run(() => notes.Items.Count));
+            Ui.Run(() => notes.SelectedIndex = 4);
+            Assert.Equal("1800", Text(form, "textBox18"));
+            Assert.Equal("2085", Text(form, "textBox19"));
+            Assert.Equal("60", Text(form, "textBox20"));
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void GrouperResultGivesPhraseNumbersStartsAndEnds()
+        {
+            Ribbon_Form form = Ui.Open();
+            File.WriteAllText(Ui.Get<string>(form, "grouper_file"),
+                "Note 0 100 60\nNote 100 200 62\nPhrase 200\nNote 300 400 64\nNote 400 900 65\nNote 350 500 67\nPhrase 600\nNote 700 800 69\n");
+            Ui.Run(() => Ui.Call(form, "fillMelismaResult"));
+            // The note ending after its Phrase line stays out of that phrase and joins the
+            // trailing notes, which take the number after the last Phrase line.
+            Assert.Equal(new[] { 1, 1, 2, 3, 2, 3 }, Phrases(form));
+            Assert.Equal(new[] { 0, 2, 3 }, Ui.Get<int[]>(form, "phrase_start"));
+            Assert.Equal(new[] { 1, 2, 5 }, Ui.Get<int[]>(form, "phrase_end"));
+            Assert.Equal("3", Text(form, "textBox15"));
+            Assert.Equal("6", Text(form, "textBox16"));
+            Assert.Equal("2", Text(form, "textBox17"));
+            Assert.Equal(3, Ui.Run(() => Ui.Get<ListBox>(form, "listBox3").Items.Count));
+            Ui.Close(form);
+        }
+
+        /// <summary>
+        /// Calls an Exited handler on a file of its tool's output as the process would, and waits
+        /// for the rest of the analysis that it starts.
+        /// </summary>
+        private static string Filter(string handler, string file, string output)
+        {
+            Ribbon_Form form = Ui.Open();
+            typeof(Ribbon_Form).GetField("MusicXML_filePath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(form, Path.Combine(Ui.Data, "song_score.xml"));
+            string path = Ui.Get<string>(form, file);
+            File.WriteAllText(path, output);
+            Ui.Call(form, handler, null, System.EventArgs.Empty);
+            string kept = File.ReadAllText(path);
+            Assert.True(Ui.WaitFor(() => Text(form, "label20") == "完成"));
+            Ui.Close(form);
+            return kept;
+        }
+
+        [Fact]
+        public void MftextOutputKeepsOnlyNotesThatEndAfterTheyStart()
+        {
+            Assert.Equal("Note 0 100 60\n  Note  300  400 65\n",
+                Filter("mftext_Exited", "mftext_temp", "Note 0 100 60\nNote 100 100 62\nNote 200 150 64\nTempo 0 500\n  Note  300  400 65\n"));
+        }
+
+        [Fact]
+        public void MeterOutputDropsNotesWhoseTimesRepeat()
+        {
+            Assert.Equal("Beat 0 2\nNote 0 2 60\nNote 1 3 64\n",
+                Filter("meter_Exited", "meter_temp", "Beat 0 2\nNote 0 2 60\nNote 0 3 62\nNote 1 3 64\nNote 5 4 65\n"));
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace Erato.Tests
+{
+    /// <summary>
+    /// Job 8: the score in groups of three measures, as written or with each phrase as a slur.
+    /// </summary>
+    public class ScoreTests
+    {
+        /// <summary>
+        /// Each note of a group that carries a slur, as "index:type", and "R" for each rest.
+        /// </summary>
+        private static string Slurs(string group)
+        {
+            XmlDocument document = new XmlDocument();
+            document.LoadXml(group);
+            return string.Join(" ", document.SelectNodes("//note").Cast<XmlNode>().Select((note, i) =>
+                note.SelectSingleNode("rest") != null ? i + ":R" :
+                string.Concat(note.SelectNodes("notations/slur").Cast<XmlElement>().Select(slur => " " + i + ":" + slur.GetAttribute("type"))).Trim())
+                .Where(s => s != ""));
+        }
+
+        private static void Set(Ribbon_Form form, string name, object value)
+        {
+            typeof(Ribbon_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
+        }
+
+        [Fact]
+        public void SlurredGroupsMarkEachPhraseAndPlainGroupsShowTheScoreAsWritten()
+        {
+            Ribbon_Form form = Ui.Open();
+            Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
+            Assert.True(Ui.WaitFor(() => Ui.Get<Label>(form, "label20").Text == "完成"));
+            string[] slurred = Ui.Get<string[]>(form, "display_score");
+            string[] plain = Ui.Get<string[]>(form, "display_score2");
+            Assert.Equal(new[] { "0:start 6:stop 7:R 8:start", "0:stop 1:R 2:start 8:stop 9:R", "0:start 4:stop" }, slurred.Select(Slurs));
+            Assert.Equal(new[] { "7:R", "1:R 9:R", "" }, plain.Select(Slurs));
+
+            PSAMControlLibrary.IncipitViewer first = Ui.Get<PSAMControlLibrary.IncipitViewer>(form, "incipitViewer1");
+            Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab5"));
+            Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton19"));
+            Assert.Equal(slurred[0], Ui.Get<XmlDocument>(first, "score").OuterXml);
+            Assert.False(Ui.Get<RibbonButton>(form, "ribbonButton18").Checked);
+            Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton18"));
+            Assert.Equal(plain[0], Ui.Get<XmlDocument>(first, "score").OuterXml);
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void SlurSkipsRestsInsideAndBeforeEachPhrase()
+        {
+            Ribbon_Form form = Ui.Open();
+            string score = Path.GetTempFileName();
+            File.WriteAllText(score, "<score-partwise><part id=\"P1\"><measure number=\"1\">" +
+                string.Concat("NRNNRN".Select(c => c == 'R' ? "<note><rest/></note>" : "<note><pitch><step>C</step><octave>4</octave></pitch></note>")) +
+                "</measure></part></score-partwise>");
+            Set(form, "MusicXML_filePath", score);
+            Set(form, "phrase_total", 2);
+            Set(form, "phrase_start", new[] { 0, 2 });
+            Set(form, "phrase_end", new[] { 1, 3 });
+            Ui.Run(() => Ui.Call(form, "slur"));
+            Assert.Equal("0:start 1:R 2:stop 3:start 4:R 5:stop", Slurs(File.ReadAllText(Ui.Get<string>(form, "draw_score"))));
+            File.Delete(score);
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void EveryLaterGroupGetsTheFirstMeasuresAttributesAndTheLastMeasureIsKept()
+        {
+            Ribbon_Form form = Ui.Open();
+            File.Copy(Path.Combine(Ui.Data, "song_score.xml"), Ui.Get<string>(form, "draw_score"), true);
+            Set(form, "MusicXML_filePath", Path.Combine(Ui.Data, "song_score.xml"));
+            Ui.Run(() => Ui.Call(form, "drawScore"));
+            string[] groups = Ui.Get<string[]>(form, "display_score");
+            foreach (string group in groups)
+            {
+                XmlDocument document = new XmlDocument();
+                document.LoadXml(group);
+                Assert.Equal("10major44G2", document.SelectSingleNode("//measure[1]/attributes").InnerText);
+                Assert.Equal(1, document.SelectNodes("//attributes").Count);
+            }
+            Assert.Equal(new[] { 3, 3, 2 }, groups.Select(g => g.Split(new[] { "<measure " }, System.StringSplitOptions.None).Length - 1));
+            Ui.Close(form);
+        }
+    }
+}
