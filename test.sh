@@ -7,4 +7,4 @@ dotnet build "$here/tests/Erato.Tests.csproj" -nologo -v quiet -clp:ErrorsOnly
 export windir="$here/bin/windows"
 export PATH="$windir/system32:$PATH"
 export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$here/bin/xunit.console.exe" "$here/bin/Erato.Tests.dll" -parallel none "$@"
+timeout 600 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$here/bin/xunit.console.exe" "$here/bin/Erato.Tests.dll" -parallel none -noshadow -noappdomain "$@"

@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Erato.Tests
+{
+    /// <summary>
+    /// Jobs 5 and 6: the recording through NAudio, and the MIDI file through the sequencer.
+    /// </summary>
+    public class PlaybackTests
+    {
+        private static string Text(Ribbon_Form form, string name)
+        {
+            return Ui.Run(() => Ui.Get<Control>(form, name).Text);
+        }
+
+        [Fact]
+        public void PlayingTheMp3AdvancesTheTimeAndTheLyricWindow()
+        {
+            Ribbon_Form form = Ui.Open();
+            Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
+            Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab2"));
+            Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton4"));
+            Assert.Equal("00:06 / 00:06", Text(form, "label13"));
+            Assert.True(Ui.WaitFor(() => Text(form, "label13") == "00:02 / 00:06", 5000));
+            Assert.Equal("閃", Text(form, "textBox31"));
+            Assert.Equal("亮", Text(form, "textBox32"));
+            Assert.Equal("晶", Text(form, "textBox33"));
+            Assert.True(Ui.Run(() => Ui.Get<NAudio.Gui.VolumeMeter>(form, "volumeMeter1").Amplitude) > 0);
+            Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton6"));
+            Assert.Equal(0, Ui.Run(() => Ui.Get<TrackBar>(form, "trackBarPosition").Value));
+            Assert.True(Ui.WaitFor(() => Text(form, "label20") == "完成"));
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void OnlyWavAndMp3FilesAreRead()
+        {
+            Ribbon_Form form = Ui.Open();
+            Exception error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Ui.Call(form, "CreateInputStream", Path.Combine(Ui.Data, "song.MP3")));
+            Assert.IsType<InvalidOperationException>(error.InnerException);
+            Ui.Close(form);
+        }
+    }
+}
