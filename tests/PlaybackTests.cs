@@ -42,5 +42,30 @@ namespace Erato.Tests
             Assert.IsType<InvalidOperationException>(error.InnerException);
             Ui.Close(form);
         }
+
+        [Fact]
+        public void PlayingTheMidiFileReachesThePianoAndStopsThePositionTimerAtTheEnd()
+        {
+            Ribbon_Form form = Ui.Open();
+            Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
+            RibbonButton play = Ui.Get<RibbonButton>(form, "ribbonButton7");
+            Assert.False(play.Enabled);
+            Assert.True(Ui.WaitFor(() => play.Enabled));
+            Sanford.Multimedia.Midi.UI.PianoControl piano = Ui.Get<Sanford.Multimedia.Midi.UI.PianoControl>(form, "pianoControl1");
+            int shown = 0;
+            Ui.Get<Sanford.Multimedia.Midi.Sequencer>(form, "sequencer1").ChannelMessagePlayed += (sender, e) =>
+            {
+                if (e.Message.Command == Sanford.Multimedia.Midi.ChannelCommand.NoteOn && Ui.Get<bool[]>(piano, "pressed")[e.Message.Data1])
+                    shown++;
+            };
+            Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab2"));
+            Ui.Click(form, play);
+            Assert.True(Ui.Run(() => Ui.Get<Timer>(form, "timer2").Enabled));
+            Assert.True(Ui.WaitFor(() => Ui.Get<HScrollBar>(form, "positionHScrollBar").Value > 0, 3000));
+            Assert.True(Ui.WaitFor(() => !Ui.Get<Timer>(form, "timer2").Enabled, 10000));
+            Assert.Equal(24, shown);
+            Assert.True(Ui.WaitFor(() => Text(form, "label20") == "完成"));
+            Ui.Close(form);
+        }
     }
 }
