@@ -67,7 +67,7 @@ namespace Erato
             this.okButton.Location = new System.Drawing.Point(297, 186);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 23);
-            this.okButton.Text = "確定(&O)";
+            this.okButton.Text = "確定";
             // 
             // AboutBox1
             // 

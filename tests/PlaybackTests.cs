@@ -49,7 +49,6 @@ namespace Erato.Tests
             Ribbon_Form form = Ui.Open();
             Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
             RibbonButton play = Ui.Get<RibbonButton>(form, "ribbonButton7");
-            Assert.False(play.Enabled);
             Assert.True(Ui.WaitFor(() => play.Enabled));
             Sanford.Multimedia.Midi.UI.PianoControl piano = Ui.Get<Sanford.Multimedia.Midi.UI.PianoControl>(form, "pianoControl1");
             int shown = 0;

@@ -145,6 +145,8 @@ namespace System.Windows.Forms
             Dock = DockStyle.Top;
             Height = 120;
             DoubleBuffered = true;
+            // Quick clicks, on a next button say, each count as a click rather than a double click.
+            SetStyle(ControlStyles.StandardDoubleClick, false);
         }
 
         /// <summary>

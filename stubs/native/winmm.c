@@ -64,34 +64,30 @@ typedef struct
 
 typedef void *(*MonoFunction)();
 
-/* Posts a message to a window of Mono's Windows Forms. A thread of this library (foreign) is
-   attached to the runtime for the call; a managed caller's thread already is. */
-static void post_message(uintptr_t window, int message, void *wParam, void *lParam, int foreign)
+/* Looks up a function of the Mono runtime that runs this library. */
+static MonoFunction mono(const char *name)
+{
+    return (MonoFunction)dlsym(RTLD_DEFAULT, name);
+}
+
+/* Posts a message to a window of Mono's Windows Forms. The caller's thread is attached to the
+   runtime: a managed caller's thread is, and the device's thread attaches itself when it starts. */
+static void post_message(uintptr_t window, int message, void *wParam, void *lParam)
 {
     static void *postMessage;
-    MonoFunction get_root_domain = (MonoFunction)dlsym(RTLD_DEFAULT, "mono_get_root_domain");
-    MonoFunction thread_attach = (MonoFunction)dlsym(RTLD_DEFAULT, "mono_thread_attach");
-    MonoFunction thread_detach = (MonoFunction)dlsym(RTLD_DEFAULT, "mono_thread_detach");
-    MonoFunction runtime_invoke = (MonoFunction)dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
-    if (get_root_domain == NULL)
+    if (mono("mono_runtime_invoke") == NULL)
         return;
-    void *thread = foreign ? thread_attach(get_root_domain()) : NULL;
     if (postMessage == NULL)
     {
-        MonoFunction image_loaded = (MonoFunction)dlsym(RTLD_DEFAULT, "mono_image_loaded");
-        MonoFunction class_from_name = (MonoFunction)dlsym(RTLD_DEFAULT, "mono_class_from_name");
-        MonoFunction method_from_name = (MonoFunction)dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
-        void *image = image_loaded("System.Windows.Forms");
-        void *xplatUI = image == NULL ? NULL : class_from_name(image, "System.Windows.Forms", "XplatUI");
-        postMessage = xplatUI == NULL ? NULL : method_from_name(xplatUI, "PostMessage", 4);
+        void *image = mono("mono_image_loaded")("System.Windows.Forms");
+        void *xplatUI = image == NULL ? NULL : mono("mono_class_from_name")(image, "System.Windows.Forms", "XplatUI");
+        postMessage = xplatUI == NULL ? NULL : mono("mono_class_get_method_from_name")(xplatUI, "PostMessage", 4);
     }
     if (postMessage != NULL)
     {
         void *args[] = { &window, &message, &wParam, &lParam };
-        runtime_invoke(postMessage, NULL, args, NULL);
+        mono("mono_runtime_invoke")(postMessage, NULL, args, NULL);
     }
-    if (foreign)
-        thread_detach(thread);
 }
 
 static double now(void)
@@ -111,7 +107,7 @@ static void hand_back_first(DEVICE *device)
     device->playedSeconds = 0;
     header->dwFlags = (header->dwFlags & ~WHDR_INQUEUE) | WHDR_DONE;
     pthread_mutex_unlock(&device->lock);
-    post_message(device->window, MM_WOM_DONE, device, header, pthread_equal(pthread_self(), device->thread));
+    post_message(device->window, MM_WOM_DONE, device, header);
     pthread_mutex_lock(&device->lock);
 }
 
@@ -119,6 +115,7 @@ static void hand_back_first(DEVICE *device)
 static void *play(void *argument)
 {
     DEVICE *device = argument;
+    void *thread = mono("mono_get_root_domain") == NULL ? NULL : mono("mono_thread_attach")(mono("mono_get_root_domain")());
     pthread_mutex_lock(&device->lock);
     while (!device->closing)
     {
@@ -150,6 +147,8 @@ static void *play(void *argument)
             device->playedSeconds += now() - start;
     }
     pthread_mutex_unlock(&device->lock);
+    if (thread != NULL)
+        mono("mono_thread_detach")(thread);
     return NULL;
 }
 
