@@ -116,7 +116,7 @@ namespace Sanford.Multimedia.Midi
     public class Sequence : Component
     {
         internal int Division = 480;
-        internal List<MidiEvent> Events = new List<MidiEvent>();
+        internal List<MidiEvent> MidiEvents = new List<MidiEvent>();
         internal List<TempoEvent> Tempos = new List<TempoEvent>();
 
         public event ProgressChangedEventHandler LoadProgressChanged;
@@ -139,8 +139,8 @@ namespace Sanford.Multimedia.Midi
                     for (int track = 0; track < file.Tracks; track++)
                         events.AddRange(file.Events[track]);
                     // OrderBy is stable, so messages at one tick keep their order in the file.
-                    Events = events.OrderBy(e => e.AbsoluteTime).ToList();
-                    Tempos = Events.OfType<TempoEvent>().ToList();
+                    MidiEvents = events.OrderBy(e => e.AbsoluteTime).ToList();
+                    Tempos = MidiEvents.OfType<TempoEvent>().ToList();
                     Division = file.DeltaTicksPerQuarterNote;
                 }
                 catch (Exception ex)
@@ -165,7 +165,7 @@ namespace Sanford.Multimedia.Midi
         /// </summary>
         public int GetLength()
         {
-            return Events.Count == 0 ? 0 : (int)Events[Events.Count - 1].AbsoluteTime;
+            return MidiEvents.Count == 0 ? 0 : (int)MidiEvents[MidiEvents.Count - 1].AbsoluteTime;
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace Sanford.Multimedia.Midi
                 return;
             if (position > 0 && Chased != null)
             {
-                List<ChannelMessage> chase = Sequence.Events
+                List<ChannelMessage> chase = Sequence.MidiEvents
                     .Where(e => e.AbsoluteTime < position && (e.CommandCode == MidiCommandCode.PatchChange || e.CommandCode == MidiCommandCode.ControlChange))
                     .Select(ToChannelMessage).ToList();
                 Chased(this, new ChasedEventArgs(chase));
@@ -302,7 +302,7 @@ namespace Sanford.Multimedia.Midi
 
         private void Play()
         {
-            foreach (MidiEvent e in Sequence.Events.Where(m => m.AbsoluteTime >= position))
+            foreach (MidiEvent e in Sequence.MidiEvents.Where(m => m.AbsoluteTime >= position))
             {
                 double due = Sequence.TicksToMilliseconds(e.AbsoluteTime) - startMilliseconds;
                 while (!stopping && clock.ElapsedMilliseconds < due)
