@@ -12,11 +12,6 @@ namespace Erato.Tests
     /// </summary>
     public class AnalysisTests
     {
-        private static string Text(Ribbon_Form form, string name)
-        {
-            return Ui.Run(() => Ui.Get<Control>(form, name).Text);
-        }
-
         private static int[] Phrases(Ribbon_Form form)
         {
             return ((IEnumerable)Ui.Get<object>(form, "phrase")).Cast<object>().Select(n => Ui.Get<int>(n, "phrase")).ToArray();
@@ -27,24 +22,24 @@ namespace Erato.Tests
         {
             Ribbon_Form form = Ui.Open();
             Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
-            Assert.True(Ui.WaitFor(() => Text(form, "label20") == "完成"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
             Assert.Equal(100, Ui.Run(() => Ui.Get<ProgressBar>(form, "progressBar1").Value));
-            Assert.Equal("100%", Text(form, "label21"));
+            Assert.Equal("100%", Ui.Text(form, "label21"));
             for (int n = 1; n <= 7; n++)
                 Assert.NotNull(Ui.Run(() => Ui.Get<PictureBox>(form, "pictureBox" + n).Image));
-            Assert.Equal("4", Text(form, "textBox15"));
-            Assert.Equal("24", Text(form, "textBox16"));
-            Assert.Equal("6", Text(form, "textBox17"));
+            Assert.Equal("4", Ui.Text(form, "textBox15"));
+            Assert.Equal("24", Ui.Text(form, "textBox16"));
+            Assert.Equal("6", Ui.Text(form, "textBox17"));
             ListBox phrases = Ui.Get<ListBox>(form, "listBox3");
             ListBox notes = Ui.Get<ListBox>(form, "listBox4");
             Ui.Run(() => phrases.SelectedIndex = 1);
-            Assert.Equal("1200", Text(form, "textBox22"));
-            Assert.Equal("2085", Text(form, "textBox21"));
+            Assert.Equal("1200", Ui.Text(form, "textBox22"));
+            Assert.Equal("2085", Ui.Text(form, "textBox21"));
             Assert.Equal(5, Ui.Run(() => notes.Items.Count));
             Ui.Run(() => notes.SelectedIndex = 4);
-            Assert.Equal("1800", Text(form, "textBox18"));
-            Assert.Equal("2085", Text(form, "textBox19"));
-            Assert.Equal("60", Text(form, "textBox20"));
+            Assert.Equal("1800", Ui.Text(form, "textBox18"));
+            Assert.Equal("2085", Ui.Text(form, "textBox19"));
+            Assert.Equal("60", Ui.Text(form, "textBox20"));
             Ui.Close(form);
         }
 
@@ -60,9 +55,9 @@ namespace Erato.Tests
             Assert.Equal(new[] { 1, 1, 2, 3, 2, 3 }, Phrases(form));
             Assert.Equal(new[] { 0, 2, 3 }, Ui.Get<int[]>(form, "phrase_start"));
             Assert.Equal(new[] { 1, 2, 5 }, Ui.Get<int[]>(form, "phrase_end"));
-            Assert.Equal("3", Text(form, "textBox15"));
-            Assert.Equal("6", Text(form, "textBox16"));
-            Assert.Equal("2", Text(form, "textBox17"));
+            Assert.Equal("3", Ui.Text(form, "textBox15"));
+            Assert.Equal("6", Ui.Text(form, "textBox16"));
+            Assert.Equal("2", Ui.Text(form, "textBox17"));
             Assert.Equal(3, Ui.Run(() => Ui.Get<ListBox>(form, "listBox3").Items.Count));
             Ui.Close(form);
         }
@@ -80,7 +75,7 @@ namespace Erato.Tests
             File.WriteAllText(path, output);
             Ui.Call(form, handler, null, System.EventArgs.Empty);
             string kept = File.ReadAllText(path);
-            Assert.True(Ui.WaitFor(() => Text(form, "label20") == "完成"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
             Ui.Close(form);
             return kept;
         }

@@ -10,11 +10,6 @@ namespace Erato.Tests
     /// </summary>
     public class PlaybackTests
     {
-        private static string Text(Ribbon_Form form, string name)
-        {
-            return Ui.Run(() => Ui.Get<Control>(form, name).Text);
-        }
-
         [Fact]
         public void PlayingTheMp3AdvancesTheTimeAndTheLyricWindow()
         {
@@ -22,15 +17,15 @@ namespace Erato.Tests
             Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
             Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab2"));
             Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton4"));
-            Assert.Equal("00:06 / 00:06", Text(form, "label13"));
-            Assert.True(Ui.WaitFor(() => Text(form, "label13") == "00:02 / 00:06", 5000));
-            Assert.Equal("閃", Text(form, "textBox31"));
-            Assert.Equal("亮", Text(form, "textBox32"));
-            Assert.Equal("晶", Text(form, "textBox33"));
+            Assert.Equal("00:06 / 00:06", Ui.Text(form, "label13"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label13") == "00:02 / 00:06", 5000));
+            Assert.Equal("閃", Ui.Text(form, "textBox31"));
+            Assert.Equal("亮", Ui.Text(form, "textBox32"));
+            Assert.Equal("晶", Ui.Text(form, "textBox33"));
             Assert.True(Ui.Run(() => Ui.Get<NAudio.Gui.VolumeMeter>(form, "volumeMeter1").Amplitude) > 0);
             Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton6"));
             Assert.Equal(0, Ui.Run(() => Ui.Get<TrackBar>(form, "trackBarPosition").Value));
-            Assert.True(Ui.WaitFor(() => Text(form, "label20") == "完成"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
             Ui.Close(form);
         }
 
@@ -63,7 +58,7 @@ namespace Erato.Tests
             Assert.True(Ui.WaitFor(() => Ui.Get<HScrollBar>(form, "positionHScrollBar").Value > 0, 3000));
             Assert.True(Ui.WaitFor(() => !Ui.Get<Timer>(form, "timer2").Enabled, 10000));
             Assert.Equal(24, shown);
-            Assert.True(Ui.WaitFor(() => Text(form, "label20") == "完成"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
             Ui.Close(form);
         }
     }

@@ -35,7 +35,7 @@ namespace Erato.Tests
         {
             Ribbon_Form form = Ui.Open();
             Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
-            Assert.True(Ui.WaitFor(() => Ui.Get<Label>(form, "label20").Text == "完成"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
             string[] slurred = Ui.Get<string[]>(form, "display_score");
             string[] plain = Ui.Get<string[]>(form, "display_score2");
             Assert.Equal(new[] { "0:start 6:stop 7:R 8:start", "0:stop 1:R 2:start 8:stop 9:R", "0:start 4:stop" }, slurred.Select(Slurs));

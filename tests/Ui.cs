@@ -71,6 +71,11 @@ namespace Erato.Tests
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
+        public static string Text(Ribbon_Form form, string name)
+        {
+            return Run(() => Get<Control>(form, name).Text);
+        }
+
         /// <summary>
         /// Starts the form as Program does and waits until it is shown.
         /// </summary>

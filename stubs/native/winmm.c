@@ -4,7 +4,7 @@
  * written buffer in the time its samples last, then marks it done and posts MM_WOM_DONE to the
  * callback window with the device handle and the header, as the real device does. Under Mono that
  * window is reached through System.Windows.Forms' XplatUI.PostMessage, called through the Mono
- * runtime's embedding API. Mono loads this as libwinmm.so for winmm.dll.
+ * runtime's embedding API (an unmanaged thunk). Mono loads this as libwinmm.so for winmm.dll.
  */
 #define _GNU_SOURCE
 #include <stdint.h>
@@ -70,24 +70,27 @@ static MonoFunction mono(const char *name)
     return (MonoFunction)dlsym(RTLD_DEFAULT, name);
 }
 
-/* Posts a message to a window of Mono's Windows Forms. The caller's thread is attached to the
-   runtime: a managed caller's thread is, and the device's thread attaches itself when it starts. */
+typedef int (*PostMessageThunk)(uintptr_t window, int message, void *wParam, void *lParam, void **exception);
+static PostMessageThunk postMessage;
+
+/* Finds XplatUI.PostMessage in Mono's Windows Forms, as a native function that a thread attached
+   to the runtime may call, from managed code's P/Invoke or from native waiting alike. */
+static void find_post_message(void)
+{
+    if (postMessage != NULL || mono("mono_method_get_unmanaged_thunk") == NULL)
+        return;
+    void *image = mono("mono_image_loaded")("System.Windows.Forms");
+    void *xplatUI = image == NULL ? NULL : mono("mono_class_from_name")(image, "System.Windows.Forms", "XplatUI");
+    void *method = xplatUI == NULL ? NULL : mono("mono_class_get_method_from_name")(xplatUI, "PostMessage", 4);
+    if (method != NULL)
+        postMessage = (PostMessageThunk)mono("mono_method_get_unmanaged_thunk")(method);
+}
+
 static void post_message(uintptr_t window, int message, void *wParam, void *lParam)
 {
-    static void *postMessage;
-    if (mono("mono_runtime_invoke") == NULL)
-        return;
-    if (postMessage == NULL)
-    {
-        void *image = mono("mono_image_loaded")("System.Windows.Forms");
-        void *xplatUI = image == NULL ? NULL : mono("mono_class_from_name")(image, "System.Windows.Forms", "XplatUI");
-        postMessage = xplatUI == NULL ? NULL : mono("mono_class_get_method_from_name")(xplatUI, "PostMessage", 4);
-    }
+    void *exception = NULL;
     if (postMessage != NULL)
-    {
-        void *args[] = { &window, &message, &wParam, &lParam };
-        mono("mono_runtime_invoke")(postMessage, NULL, args, NULL);
-    }
+        postMessage(window, message, wParam, lParam, &exception);
 }
 
 static double now(void)
@@ -115,7 +118,14 @@ static void hand_back_first(DEVICE *device)
 static void *play(void *argument)
 {
     DEVICE *device = argument;
-    void *thread = mono("mono_get_root_domain") == NULL ? NULL : mono("mono_thread_attach")(mono("mono_get_root_domain")());
+    /* The device's thread is attached to the runtime for its whole life, and waits in a GC safe
+       region, as a P/Invoke call does, so that a collection never waits for it. */
+    void *thread = NULL, *cookie = NULL, *stack;
+    if (mono("mono_thread_attach") != NULL)
+    {
+        thread = mono("mono_thread_attach")(mono("mono_get_root_domain")());
+        cookie = mono("mono_threads_enter_gc_safe_region_unbalanced")(&stack);
+    }
     pthread_mutex_lock(&device->lock);
     while (!device->closing)
     {
@@ -148,7 +158,10 @@ static void *play(void *argument)
     }
     pthread_mutex_unlock(&device->lock);
     if (thread != NULL)
+    {
+        mono("mono_threads_exit_gc_safe_region_unbalanced")(cookie, &stack);
         mono("mono_thread_detach")(thread);
+    }
     return NULL;
 }
 
@@ -170,6 +183,7 @@ int waveOutOpen(DEVICE **handle, int deviceID, const WAVEFORMATEX *format, uintp
     pthread_cond_init(&device->changed, NULL);
     device->window = callback;
     device->bytesPerSecond = format->nAvgBytesPerSec;
+    find_post_message();
     pthread_create(&device->thread, NULL, play, device);
     *handle = device;
     return MMSYSERR_NOERROR;
