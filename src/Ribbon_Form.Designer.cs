@@ -68,6 +68,7 @@ namespace Erato {
         }
 
         private void Ribbon_Form_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e) {
+            closing = true;
             CloseWaveOut();
         }
 
