@@ -216,24 +216,24 @@ int waveOutWrite(DEVICE *device, WAVEHDR *header, uint32_t size)
     return MMSYSERR_NOERROR;
 }
 
-/* Holds the clock. */
-int waveOutPause(DEVICE *device)
+/* Holds the clock (pause) or lets it run on (restart). */
+static int set_paused(DEVICE *device, int paused)
 {
     pthread_mutex_lock(&device->lock);
-    device->paused = 1;
+    device->paused = paused;
     pthread_cond_signal(&device->changed);
     pthread_mutex_unlock(&device->lock);
     return MMSYSERR_NOERROR;
 }
 
-/* Lets the clock run on. */
+int waveOutPause(DEVICE *device)
+{
+    return set_paused(device, 1);
+}
+
 int waveOutRestart(DEVICE *device)
 {
-    pthread_mutex_lock(&device->lock);
-    device->paused = 0;
-    pthread_cond_signal(&device->changed);
-    pthread_mutex_unlock(&device->lock);
-    return MMSYSERR_NOERROR;
+    return set_paused(device, 0);
 }
 
 /* Hands back every queued buffer at once. */
