@@ -354,18 +354,13 @@ namespace Erato
             // value loads nothing.
             if (type == 0)
             {
-                // Always shows groups 0 to 2, whatever number is passed. Each array needs at least
-                // 3 slots, which means 6 or more measures, or indexing throws
-                // IndexOutOfRangeException.
-                incipitViewer1.LoadFromXmlString(display_score[0]);
-                incipitViewer2.LoadFromXmlString(display_score[1]);
-                incipitViewer3.LoadFromXmlString(display_score[2]);
+                // Shows groups number to number + 2 as far as they exist, as redraw does, and
+                // hides the viewers past the last group.
+                redraw(number);
             }
             if (type == 1)
             {
-                incipitViewer1.LoadFromXmlString(display_score2[0]);
-                incipitViewer2.LoadFromXmlString(display_score2[1]);
-                incipitViewer3.LoadFromXmlString(display_score2[2]);
+                redraw(number);
             }
 
         }

@@ -25,6 +25,11 @@ namespace Erato.Tests
                 .Where(s => s != ""));
         }
 
+        private static PSAMControlLibrary.IncipitViewer[] Viewers(Ribbon_Form form)
+        {
+            return new[] { 1, 2, 3 }.Select(n => Ui.Get<PSAMControlLibrary.IncipitViewer>(form, "incipitViewer" + n)).ToArray();
+        }
+
         private static void Set(Ribbon_Form form, string name, object value)
         {
             typeof(Ribbon_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
@@ -48,6 +53,38 @@ namespace Erato.Tests
             Assert.False(Ui.Get<RibbonButton>(form, "ribbonButton18").Checked);
             Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton18"));
             Assert.Equal(plain[0], Ui.Get<XmlDocument>(first, "score").OuterXml);
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void ViewersShowTheGroupsThereAreAndSwitchingViewShowsPageOneAgain()
+        {
+            Ribbon_Form form = Ui.Open();
+            PSAMControlLibrary.IncipitViewer[] viewers = Viewers(form);
+            Ui.OpenFile(form, Ui.Variant("short.xml", "song.mid", "short.mid", "song_score.xml", "short_score.xml"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
+            Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab5"));
+            string[] plain = Ui.Get<string[]>(form, "display_score2");
+            Assert.Equal(new[] { plain[0], plain[1] }, viewers.Take(2).Select(v => Ui.Get<XmlDocument>(v, "score").OuterXml));
+            Assert.Equal(new[] { true, true, false }, Ui.Run(() => viewers.Select(v => v.Visible).ToArray()));
+            Ui.Close(form);
+
+            // Ten measures make four groups, so that there is a second page.
+            XmlDocument score = new XmlDocument();
+            score.Load(Path.Combine(Ui.Data, "song_score.xml"));
+            foreach (XmlElement measure in score.SelectNodes("//measure[position() = 2 or position() = 3]"))
+                measure.ParentNode.AppendChild(measure.Clone());
+            score.Save(Path.Combine(Ui.Data, "long_score.xml"));
+            form = Ui.Open();
+            viewers = Viewers(form);
+            Ui.OpenFile(form, Ui.Variant("long.xml", "song_score.xml", "long_score.xml"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
+            Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab5"));
+            Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton17"));
+            Assert.Equal(new[] { true, false, false }, Ui.Run(() => viewers.Select(v => v.Visible).ToArray()));
+            Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton19"));
+            Assert.Equal(Ui.Get<string[]>(form, "display_score")[0], Ui.Get<XmlDocument>(viewers[0], "score").OuterXml);
+            Assert.Equal(new[] { true, true, true }, Ui.Run(() => viewers.Select(v => v.Visible).ToArray()));
             Ui.Close(form);
         }
 

@@ -121,6 +121,19 @@ namespace Erato.Tests
         }
 
         /// <summary>
+        /// Writes a copy of song.xml beside the test data, each text of a pair replaced by the
+        /// next, and gives its path.
+        /// </summary>
+        public static string Variant(string name, params string[] replacements)
+        {
+            string text = File.ReadAllText(Path.Combine(Data, "song.xml"));
+            for (int i = 0; i < replacements.Length; i += 2)
+                text = text.Replace(replacements[i], replacements[i + 1]);
+            File.WriteAllText(Path.Combine(Data, name), text);
+            return Path.Combine(Data, name);
+        }
+
+        /// <summary>
         /// Opens an IEEE 1599 file from the orb menu's item, through the file dialog.
         /// </summary>
         public static void OpenFile(Ribbon_Form form, string fileName)
