@@ -39,6 +39,20 @@ namespace Erato.Tests
         }
 
         [Fact]
+        public void ClosingAfterAnUnsupportedRecordingFailedToPlayDeletesTheTemporaryFiles()
+        {
+            Ribbon_Form form = Ui.Open();
+            Ui.OpenFile(form, Ui.Variant("ogg.xml", "song.mp3", "rec.ogg"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
+            Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab2"));
+            Exception error = Assert.ThrowsAny<Exception>(() => Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton4")));
+            Assert.Contains("Unsupported extension", error.ToString());
+            Ui.Close(form);
+            foreach (string name in new[] { "mftext_temp", "meter_temp", "grouper_file", "draw_score", "draw_score2", "draw_score_temp", "draw_score_temp2" })
+                Assert.False(File.Exists(Ui.Get<string>(form, name)));
+        }
+
+        [Fact]
         public void PlayingTheMidiFileReachesThePianoAndStopsThePositionTimerAtTheEnd()
         {
             Ribbon_Form form = Ui.Open();

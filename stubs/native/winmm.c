@@ -4,7 +4,8 @@
  * written buffer in the time its samples last, then marks it done and posts MM_WOM_DONE to the
  * callback window with the device handle and the header, as the real device does. Under Mono that
  * window is reached through System.Windows.Forms' XplatUI.PostMessage, called through the Mono
- * runtime's embedding API (an unmanaged thunk). Mono loads this as libwinmm.so for winmm.dll.
+ * runtime's embedding API (an unmanaged thunk). A NULL handle, one never opened, is answered with
+ * MMSYSERR_INVALHANDLE and touched nowhere, as winmm does. Mono loads this as libwinmm.so for winmm.dll.
  */
 #define _GNU_SOURCE
 #include <stdint.h>
@@ -16,6 +17,7 @@
 
 #define MMSYSERR_NOERROR 0
 #define MMSYSERR_BADDEVICEID 2
+#define MMSYSERR_INVALHANDLE 5
 #define MMSYSERR_INVALPARAM 11
 #define WAVE_FORMAT_QUERY 1
 #define MM_WOM_DONE 0x3BD
@@ -191,18 +193,24 @@ int waveOutOpen(DEVICE **handle, int deviceID, const WAVEFORMATEX *format, uintp
 
 int waveOutPrepareHeader(DEVICE *device, WAVEHDR *header, uint32_t size)
 {
+    if (device == NULL)
+        return MMSYSERR_INVALHANDLE;
     header->dwFlags |= WHDR_PREPARED;
     return MMSYSERR_NOERROR;
 }
 
 int waveOutUnprepareHeader(DEVICE *device, WAVEHDR *header, uint32_t size)
 {
+    if (device == NULL)
+        return MMSYSERR_INVALHANDLE;
     header->dwFlags &= ~WHDR_PREPARED;
     return MMSYSERR_NOERROR;
 }
 
 int waveOutWrite(DEVICE *device, WAVEHDR *header, uint32_t size)
 {
+    if (device == NULL)
+        return MMSYSERR_INVALHANDLE;
     pthread_mutex_lock(&device->lock);
     header->dwFlags = (header->dwFlags & ~WHDR_DONE) | WHDR_INQUEUE;
     header->lpNext = NULL;
@@ -219,6 +227,8 @@ int waveOutWrite(DEVICE *device, WAVEHDR *header, uint32_t size)
 /* Holds the clock (pause) or lets it run on (restart). */
 static int set_paused(DEVICE *device, int paused)
 {
+    if (device == NULL)
+        return MMSYSERR_INVALHANDLE;
     pthread_mutex_lock(&device->lock);
     device->paused = paused;
     pthread_cond_signal(&device->changed);
@@ -239,6 +249,8 @@ int waveOutRestart(DEVICE *device)
 /* Hands back every queued buffer at once. */
 int waveOutReset(DEVICE *device)
 {
+    if (device == NULL)
+        return MMSYSERR_INVALHANDLE;
     pthread_mutex_lock(&device->lock);
     while (device->first != NULL)
         hand_back_first(device);
@@ -249,11 +261,15 @@ int waveOutReset(DEVICE *device)
 
 int waveOutSetVolume(DEVICE *device, uint32_t volume)
 {
+    if (device == NULL)
+        return MMSYSERR_INVALHANDLE;
     return MMSYSERR_NOERROR;
 }
 
 int waveOutClose(DEVICE *device)
 {
+    if (device == NULL)
+        return MMSYSERR_INVALHANDLE;
     pthread_mutex_lock(&device->lock);
     device->closing = 1;
     pthread_cond_signal(&device->changed);
