@@ -350,18 +350,11 @@ namespace Erato
 
         public void callincip(int number)
         {
-            // type 0 shows the groups from draw_score and type 1 those from draw_score2. Any other
-            // value loads nothing.
-            if (type == 0)
-            {
-                // Shows groups number to number + 2 as far as they exist, as redraw does, and
-                // hides the viewers past the last group.
+            // type 0 shows the groups from draw_score and type 1 those from draw_score2, from group
+            // number on, as far as they exist (redraw hides the viewers past the last group). Any
+            // other value loads nothing.
+            if (type == 0 || type == 1)
                 redraw(number);
-            }
-            if (type == 1)
-            {
-                redraw(number);
-            }
 
         }
 

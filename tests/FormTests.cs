@@ -59,11 +59,10 @@ namespace Erato.Tests
         public void ClosingDeletesTheTemporaryFiles()
         {
             Ribbon_Form form = Ui.Open();
-            string[] names = { "mftext_temp", "meter_temp", "grouper_file", "draw_score", "draw_score2", "draw_score_temp", "draw_score_temp2" };
-            foreach (string name in names)
+            foreach (string name in Ui.TemporaryFiles)
                 Assert.True(File.Exists(Ui.Get<string>(form, name)));
             Ui.Close(form);
-            foreach (string name in names)
+            foreach (string name in Ui.TemporaryFiles)
                 Assert.False(File.Exists(Ui.Get<string>(form, name)));
         }
     }

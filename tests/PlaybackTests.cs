@@ -48,7 +48,7 @@ namespace Erato.Tests
             Exception error = Assert.ThrowsAny<Exception>(() => Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton4")));
             Assert.Contains("Unsupported extension", error.ToString());
             Ui.Close(form);
-            foreach (string name in new[] { "mftext_temp", "meter_temp", "grouper_file", "draw_score", "draw_score2", "draw_score_temp", "draw_score_temp2" })
+            foreach (string name in Ui.TemporaryFiles)
                 Assert.False(File.Exists(Ui.Get<string>(form, name)));
         }
 

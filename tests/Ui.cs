@@ -17,6 +17,11 @@ namespace Erato.Tests
         private static Control invoker = Start();
         public static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
 
+        /// <summary>
+        /// The form's fields that name its temporary files, which closing deletes.
+        /// </summary>
+        public static readonly string[] TemporaryFiles = { "mftext_temp", "meter_temp", "grouper_file", "draw_score", "draw_score2", "draw_score_temp", "draw_score_temp2" };
+
         private static Control Start()
         {
             Control created = null;
