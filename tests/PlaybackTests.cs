@@ -45,9 +45,15 @@ namespace Erato.Tests
             Ui.OpenFile(form, Ui.Variant("ogg.xml", "song.mp3", "rec.ogg"));
             Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
             Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab2"));
-            Exception error = Assert.ThrowsAny<Exception>(() => Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton4")));
-            Assert.Contains("Unsupported extension", error.ToString());
-            Ui.Close(form);
+            // The form closes in the same turn of its thread as the failed play: a tick of timer1
+            // in between would read the output's missing stream.
+            Exception error = Ui.Run(() =>
+            {
+                Exception thrown = Record.Exception(() => Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton4")));
+                form.Close();
+                return thrown;
+            });
+            Assert.Contains("Unsupported extension", error?.ToString());
             foreach (string name in Ui.TemporaryFiles)
                 Assert.False(File.Exists(Ui.Get<string>(form, name)));
         }
