@@ -408,6 +408,8 @@ namespace Erato
             grouper.StartInfo.UseShellExecute = true;
             grouper.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden; //然後讓它在背景執行
             grouper.StartInfo.CreateNoWindow = true;
+            // grouper_Exited sets controls, so Exited is raised on the form's thread.
+            grouper.SynchronizingObject = this;
             grouper.Exited += new EventHandler(grouper_Exited);
             grouper.Start();
         }

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,8 +22,12 @@ namespace Erato.Tests
         public void AnalysisRunsToTheEndAndListsPhrasesAndNotes()
         {
             Ribbon_Form form = Ui.Open();
+            int formThread = Ui.Run(() => Thread.CurrentThread.ManagedThreadId), filledOn = 0;
+            Ui.Get<TextBox>(form, "textBox15").TextChanged += (sender, e) => filledOn = Thread.CurrentThread.ManagedThreadId;
             Ui.OpenFile(form, Path.Combine(Ui.Data, "song.xml"));
             Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
+            // grouper's results reach the controls on the form's thread.
+            Assert.Equal(formThread, filledOn);
             Assert.Equal(100, Ui.Run(() => Ui.Get<ProgressBar>(form, "progressBar1").Value));
             Assert.Equal("100%", Ui.Text(form, "label21"));
             for (int n = 1; n <= 7; n++)
