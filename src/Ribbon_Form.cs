@@ -247,6 +247,7 @@ namespace Erato
         public void Mftext()
         {
             label20.Text = "MIDI轉換中";
+            progressBar1.Value = 0;//再次分析時從頭開始
 
             mftext.EnableRaisingEvents = true;//設定外部應用程式結束後會觸發事件
             mftext.StartInfo.WorkingDirectory = System.Environment.GetEnvironmentVariable("windir") + "\\system32"; //因為要執行cmd，設定它的工作目錄
@@ -258,6 +259,7 @@ namespace Erato
             mftext.StartInfo.UseShellExecute = true;
             mftext.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden; //然後讓它在背景執行
             mftext.StartInfo.CreateNoWindow = true;
+            mftext.Exited -= new EventHandler(mftext_Exited);//再次分析時不重複加入
             mftext.Exited += new EventHandler(mftext_Exited);
             mftext.Start();
         }
@@ -317,6 +319,7 @@ namespace Erato
             meter.StartInfo.UseShellExecute = true;
             meter.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden; //然後讓它在背景執行
             meter.StartInfo.CreateNoWindow = true;
+            meter.Exited -= new EventHandler(meter_Exited);//再次分析時不重複加入
             meter.Exited += new EventHandler(meter_Exited);
             meter.Start();
         }
@@ -410,6 +413,7 @@ namespace Erato
             grouper.StartInfo.CreateNoWindow = true;
             // grouper_Exited sets controls, so Exited is raised on the form's thread.
             grouper.SynchronizingObject = this;
+            grouper.Exited -= new EventHandler(grouper_Exited);//再次分析時不重複加入
             grouper.Exited += new EventHandler(grouper_Exited);
             grouper.Start();
         }
@@ -434,6 +438,9 @@ namespace Erato
             label21.Text = progressBar1.Value.ToString() + "%";
             
 
+            // A file opened earlier leaves its notes and phrases, which the new ones replace.
+            phrase.Clear();
+            listBox3.Items.Clear();
             StreamReader SR = new StreamReader(grouper_file);
             string rs="";
             char[] Delimiter = {' '};

@@ -44,10 +44,12 @@ namespace Erato
             //楽譜作成者表示
             descriptions = from item in XDoc.Elements("ieee1599").Elements("general").Elements("description").Elements("author")
             select item; //出力内容
+            // A file opened earlier leaves its authors, dates and genres, which the new ones replace.
+            textBox3.Text = textBox7.Text = textBox8.Text = "";
             foreach (var item in descriptions)
             {
 
-                // Appends to what the box already holds. Each entry ends with " , ".
+                // Appends each author to the box. Each entry ends with " , ".
                 textBox3.Text = textBox3.Text + item.Value + "(" + item.Attribute("type").Value + ") , ";
             }
             //作成日表示
@@ -70,6 +72,7 @@ namespace Erato
             //楽曲のデータファイル名および説明の表示
             var file = from item in XDoc.Elements("ieee1599").Elements("general").Elements("related_files").Elements("related_file")
                        select item;
+            listBox1.Items.Clear();
             foreach (var item in file)
             {
 
@@ -112,6 +115,7 @@ namespace Erato
             //板書データ表示
             descriptions = from item in XDoc.Elements("ieee1599").Elements("general").Elements("analog_media").Elements("analog_medium")
                            select item;
+            listBox2.Items.Clear();
             foreach (var item in descriptions)
             {
                 listBox2.Items.Add(item.Attribute("description").Value + ", " + item.Attribute("copyright").Value + " , " + item.Attribute("notes").Value);
@@ -120,6 +124,7 @@ namespace Erato
             //event要素の内容取得およびMusic_eventsに代入
             var events = from item in XDoc.Elements("ieee1599").Elements("logic").Elements("spine").Elements("event")
                          select item;
+            Music_events.Clear();//清除前一個檔案的事件
             foreach (var item in events)
             {
 
