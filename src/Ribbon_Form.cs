@@ -281,7 +281,7 @@ namespace Erato
                     // lines, each ending in a newline.
                     ss = rs.Split(Delimiter, StringSplitOptions.RemoveEmptyEntries);
                     // skip error note
-                    if (ss[0] == "Note")
+                    if (ss.Length > 0 && ss[0] == "Note")
                         if (Convert.ToInt32(ss[2]) > Convert.ToInt32(ss[1]))
                         {
                             temp += rs;
@@ -341,7 +341,7 @@ namespace Erato
                     ss = rs.Split(Delimiter, StringSplitOptions.RemoveEmptyEntries);
                     // Beat lines pass through unchanged. Surviving Note lines keep their original
                     // order among them.
-                    if (ss[0] == "Beat")
+                    if (ss.Length > 0 && ss[0] == "Beat")
                     {
                         temp += rs;
                         temp += "\n";
@@ -353,7 +353,7 @@ namespace Erato
                     // dropped on start0. Note 1 3 is kept, because start1, mid2 and end3 are all
                     // new. A Note whose end is before its start never enters the loop and is
                     // dropped. The work grows with each note's length.
-                    if (ss[0] == "Note")
+                    if (ss.Length > 0 && ss[0] == "Note")
                     {
                         string se = "";
                         for (int i = Convert.ToInt32(ss[1]); i <= Convert.ToInt32(ss[2]); i++)

@@ -89,14 +89,14 @@ namespace Erato.Tests
         public void MftextOutputKeepsOnlyNotesThatEndAfterTheyStart()
         {
             Assert.Equal("Note 0 100 60\n  Note  300  400 65\n",
-                Filter("mftext_Exited", "mftext_temp", "Note 0 100 60\nNote 100 100 62\nNote 200 150 64\nTempo 0 500\n  Note  300  400 65\n"));
+                Filter("mftext_Exited", "mftext_temp", "Note 0 100 60\n\nNote 100 100 62\nNote 200 150 64\nTempo 0 500\n  Note  300  400 65\n"));
         }
 
         [Fact]
         public void MeterOutputDropsNotesWhoseTimesRepeat()
         {
             Assert.Equal("Beat 0 2\nNote 0 2 60\nNote 1 3 64\n",
-                Filter("meter_Exited", "meter_temp", "Beat 0 2\nNote 0 2 60\nNote 0 3 62\nNote 1 3 64\nNote 5 4 65\n"));
+                Filter("meter_Exited", "meter_temp", "Beat 0 2\n\nNote 0 2 60\nNote 0 3 62\nNote 1 3 64\nNote 5 4 65\n"));
         }
     }
 }
