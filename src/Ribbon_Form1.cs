@@ -364,8 +364,8 @@ namespace Erato
                     // The lookup key is the playback time in whole seconds, Minutes * 60 +
                     // Seconds. For example, 1:05.7 gives 65. This uses the same unit as the
                     // dynamic_score slots. The loop stops at the first event whose id matches that
-                    // slot.
-                    if (Music_events.ElementAt(i).id == dynamic_score[mainOutputStream.CurrentTime.Seconds + mainOutputStream.CurrentTime.Minutes * 60])//currentTimeで現在歌われている部分を字幕表示するコード
+                    // slot. A second past the 500 slots matches no event.
+                    if (Music_events.ElementAt(i).id == dynamic_score.ElementAtOrDefault(mainOutputStream.CurrentTime.Seconds + mainOutputStream.CurrentTime.Minutes * 60))//currentTimeで現在歌われている部分を字幕表示するコード
                     {
                         // Shows a five-syllable window: two before, one before, the current one,
                         // and two after. Near the start, events 0 and 1 are shown only once

@@ -30,6 +30,27 @@ namespace Erato.Tests
         }
 
         [Fact]
+        public void PlayingPastTheFiveHundredSecondsOfTheLyricTableGoesOn()
+        {
+            // 520 seconds of silence, at 1000 samples a second.
+            using (NAudio.Wave.WaveFileWriter writer = new NAudio.Wave.WaveFileWriter(Path.Combine(Ui.Data, "long.wav"), new NAudio.Wave.WaveFormat(1000, 16, 1)))
+                writer.Write(new byte[1040000], 0, 1040000);
+            Ribbon_Form form = Ui.Open();
+            Ui.OpenFile(form, Ui.Variant("wav.xml", "song.mp3", "long.wav"));
+            Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab2"));
+            Ui.Click(form, Ui.Get<RibbonButton>(form, "ribbonButton4"));
+            Ui.Run(() =>
+            {
+                Ui.Get<TrackBar>(form, "trackBarPosition").Value = 510;
+                Ui.Call(form, "trackBarPosition_Scroll", null, EventArgs.Empty);
+                Ui.Call(form, "timer1_Tick", null, EventArgs.Empty);
+            });
+            Assert.StartsWith("08:3", Ui.Text(form, "label13"));
+            Assert.True(Ui.WaitFor(() => Ui.Text(form, "label20") == "完成"));
+            Ui.Close(form);
+        }
+
+        [Fact]
         public void OnlyWavAndMp3FilesAreRead()
         {
             Ribbon_Form form = Ui.Open();
