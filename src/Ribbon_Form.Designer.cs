@@ -65,6 +65,7 @@ namespace Erato {
         private void ribbonOrbOptionButton1_Click(object sender, System.EventArgs e) {
             AboutBox1 form = new AboutBox1();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void Ribbon_Form_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e) {

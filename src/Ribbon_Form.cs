@@ -221,7 +221,8 @@ namespace Erato
             if (number == 0)
             {
                 ribbonButton10.Enabled = false;
-                ribbonButton11.Enabled = true;
+                // A file with one event has its first event as its last as well.
+                ribbonButton11.Enabled = Music_events.Count > 1;
             }
             else if (number == Music_events.Count - 1)
             {
