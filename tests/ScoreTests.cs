@@ -25,6 +25,11 @@ namespace Erato.Tests
                 .Where(s => s != ""));
         }
 
+        private static int Measures(string group)
+        {
+            return group.Split(new[] { "<measure " }, System.StringSplitOptions.None).Length - 1;
+        }
+
         private static PSAMControlLibrary.IncipitViewer[] Viewers(Ribbon_Form form)
         {
             return new[] { 1, 2, 3 }.Select(n => Ui.Get<PSAMControlLibrary.IncipitViewer>(form, "incipitViewer" + n)).ToArray();
@@ -45,6 +50,7 @@ namespace Erato.Tests
             string[] plain = Ui.Get<string[]>(form, "display_score2");
             Assert.Equal(new[] { "0:start 6:stop 7:R 8:start", "0:stop 1:R 2:start 8:stop 9:R", "0:start 4:stop" }, slurred.Select(Slurs));
             Assert.Equal(new[] { "7:R", "1:R 9:R", "" }, plain.Select(Slurs));
+            Assert.Equal(new[] { 3, 3, 2 }, plain.Select(Measures));
 
             PSAMControlLibrary.IncipitViewer first = Ui.Get<PSAMControlLibrary.IncipitViewer>(form, "incipitViewer1");
             Ui.Click(form, Ui.Get<RibbonTab>(form, "ribbonTab5"));
@@ -121,7 +127,7 @@ namespace Erato.Tests
                 Assert.Equal("10major44G2", document.SelectSingleNode("//measure[1]/attributes").InnerText);
                 Assert.Equal(1, document.SelectNodes("//attributes").Count);
             }
-            Assert.Equal(new[] { 3, 3, 2 }, groups.Select(g => g.Split(new[] { "<measure " }, System.StringSplitOptions.None).Length - 1));
+            Assert.Equal(new[] { 3, 3, 2 }, groups.Select(Measures));
             Ui.Close(form);
         }
     }
