@@ -16,19 +16,19 @@ namespace Erato
 {
     public partial class Ribbon_Form : Form
     {
-                private void ribbonOrbMenuItem3_Click(object sender, EventArgs e)
+        private void ribbonOrbMenuItem3_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "IEEE1599 files(*.xml)|*.xml";
             if (DialogResult.Cancel == dlg.ShowDialog())
                 return;
-                        //画像変更
+            //画像変更
             pictureBox1.Image = imageList1.Images[12];
             XDocument XDoc = XDocument.Load(dlg.FileName);
-                        // Keeps the folder of the opened file with its trailing separator. For
-                        // example, C:\music\song.xml gives C:\music\ (and /music/song.xml gives
-                        // /music/). The related file names are appended to this.
-                        IEEE1599file_folderPath = dlg.FileName.Remove(dlg.FileName.LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar;
+            // Keeps the folder of the opened file with its trailing separator. For
+            // example, C:\music\song.xml gives C:\music\ (and /music/song.xml gives
+            // /music/). The related file names are appended to this.
+            IEEE1599file_folderPath = dlg.FileName.Remove(dlg.FileName.LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar;
             //楽曲タイトル表示
             var descriptions = from item in XDoc.Elements("ieee1599").Elements("general").Elements("description")
             select item; //出力内容
@@ -729,7 +729,7 @@ namespace Erato
                 {
                     count++;
                 }
-             }
+            }
             // When the loop ends, opt always equals count.
             for (i = 1; i <= count; i++)
             {
