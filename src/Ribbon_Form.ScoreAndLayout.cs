@@ -97,10 +97,9 @@ namespace Erato
             XmlCollection.XmlResolver = null;
             XmlCollection.Load(MusicXML_filePath);
 
-            //"console is the part of the score that contain all the variables contain in
+            //"properties" is the part of the score that contain all the variables contain in
             //"<attributes></attributes> of the MusicXML. 
             //You can make any changes to the initial variables of the score in C# code
-            XmlElement console = XmlCollection.CreateElement("measure");
             XmlElement properties = XmlCollection.CreateElement("attributes");
             XmlElement divisions = XmlCollection.CreateElement("divisions");
             // The first measure must have attributes with divisions, key/fifths, key/mode,
@@ -134,17 +133,13 @@ namespace Erato
             properties.AppendChild(key);
             properties.AppendChild(time);
             properties.AppendChild(clef);
-            console.AppendChild(properties);
             #endregion
             for (int i = 0; i < total_measure; i = i + 3)//每次處理三小節
             {
-                XmlTextWriter writer = null;
-                XmlElement xe = (XmlElement)xd.SelectSingleNode("/score-partwise/part[1]/measure[1]/attributes[1]");//此文件有關建置樂譜的變數
-
                 // The same temp file is rewritten for every group. The writer must be closed
                 // before the file is loaded below, and its contents hold only until the next
                 // iteration.
-                writer = new XmlTextWriter(draw_score_temp, System.Text.Encoding.UTF8);
+                XmlTextWriter writer = new XmlTextWriter(draw_score_temp, System.Text.Encoding.UTF8);
 
                 writer.Formatting = Formatting.Indented; // 自動斷行縮排 2013/12/13
                 writer.Indentation = 2;                  // 2013/12/13
@@ -163,7 +158,6 @@ namespace Erato
                     // of its own, and so the Replace below can find its first measure.
                     new_xe.SetAttribute("number", "1");
                     new_xe.SetAttribute("width", "0");
-                    XmlNodeList xnl = new_xe.SelectNodes("/descendant::measure[position()=" + 1 + "]");
                     // WriteRaw writes the serialized measure as it is, with no escaping and
                     // outside the writer's indentation.
                     writer.WriteRaw(new_xe.OuterXml);
@@ -174,7 +168,6 @@ namespace Erato
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 2) + "]");
                     new_xe.SetAttribute("number", "2");
                     new_xe.SetAttribute("width", "0");
-                    XmlNodeList xnl = new_xe.SelectNodes("/descendant::measure[position()=" + 2 + "]");
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
@@ -183,7 +176,6 @@ namespace Erato
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 3) + "]");
                     new_xe.SetAttribute("number", "3");
                     new_xe.SetAttribute("width", "0");
-                    XmlNodeList xnl = new_xe.SelectNodes("/descendant::measure[position()=" + 3 + "]");
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
@@ -242,11 +234,10 @@ namespace Erato
             XmlDocument XmlCollection = new XmlDocument();
             XmlCollection.Load(draw_score2);
 
-            //"console is the part of the score that contain all the variables contain in
+            //"properties" is the part of the score that contain all the variables contain in
             //"<attributes></attributes> of the MusicXML. 
             //You can make any changes to the initial variables of the score in C# code
 
-            XmlElement console = XmlCollection.CreateElement("measure");
             XmlElement properties = XmlCollection.CreateElement("attributes");
             XmlElement divisions = XmlCollection.CreateElement("divisions");
             // The first measure must carry the same attributes as in drawScore, or this throws
@@ -279,14 +270,10 @@ namespace Erato
             properties.AppendChild(key);
             properties.AppendChild(time);
             properties.AppendChild(clef);
-            console.AppendChild(properties);
             #endregion
             for (int i = 0; i < total_measure; i = i + 3)//每次處理三小節
             {
-                XmlTextWriter writer = null;
-                XmlElement xe = (XmlElement)xd.SelectSingleNode("/score-partwise/part[1]/measure[1]/attributes[1]");//此文件有關建置樂譜的變數
-
-                writer = new XmlTextWriter(draw_score_temp2, System.Text.Encoding.UTF8);
+                XmlTextWriter writer = new XmlTextWriter(draw_score_temp2, System.Text.Encoding.UTF8);
 
                 writer.Formatting = Formatting.Indented; // 自動斷行縮排 2013/12/13
                 writer.Indentation = 2;                  // 2013/12/13
@@ -300,7 +287,6 @@ namespace Erato
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 1) + "]");
                     new_xe.SetAttribute("number", "1");
                     new_xe.SetAttribute("width", "0");
-                    XmlNodeList xnl = new_xe.SelectNodes("/descendant::measure[position()=" + 1 + "]");
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
@@ -309,7 +295,6 @@ namespace Erato
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 2) + "]");
                     new_xe.SetAttribute("number", "2");
                     new_xe.SetAttribute("width", "0");
-                    XmlNodeList xnl = new_xe.SelectNodes("/descendant::measure[position()=" + 2 + "]");
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
@@ -318,7 +303,6 @@ namespace Erato
                     XmlElement new_xe = (XmlElement)xd.SelectSingleNode("/descendant::measure[position()=" + (i + 3) + "]");
                     new_xe.SetAttribute("number", "3");
                     new_xe.SetAttribute("width", "0");
-                    XmlNodeList xnl = new_xe.SelectNodes("/descendant::measure[position()=" + 3 + "]");
                     writer.WriteRaw(new_xe.OuterXml);
                 }
 
