@@ -502,7 +502,7 @@ namespace Erato
             textBox16.Text = phrase.Count.ToString();//音符數
             // This is the mean number of notes per phrase. For example, 120 notes in 8 phrases
             // shows 15.
-            textBox17.Text = ((float)phrase.Count/(float)phrase[phrase.Count-1].phrase).ToString();
+            textBox17.Text = ((float)phrase.Count/phrase[phrase.Count-1].phrase).ToString();
 
             phrase_total = phrase[phrase.Count - 1].phrase;//max_phrase
 
@@ -671,8 +671,8 @@ namespace Erato
                 volumeStream = inputStream;
 
                 // SampleRate / 10 is a tenth of a second of samples, for example 4410 at 44100 Hz.
-                NAudio.Wave.WaveStream masterStream = new MeteringStream(inputStream, inputStream.WaveFormat.SampleRate / 10);
-                ((MeteringStream)masterStream).StreamVolume += new EventHandler<StreamVolumeEventArgs>(meteringStream_StreamVolume);
+                MeteringStream masterStream = new MeteringStream(inputStream, inputStream.WaveFormat.SampleRate / 10);
+                masterStream.StreamVolume += new EventHandler<StreamVolumeEventArgs>(meteringStream_StreamVolume);
                 return masterStream;
             }
             else if (fileName.EndsWith(".mp3"))
@@ -683,8 +683,8 @@ namespace Erato
                 NAudio.Wave.WaveChannel32 inputStream = new NAudio.Wave.WaveChannel32(blockAlignedStream);
                 volumeStream = inputStream;
 
-                NAudio.Wave.WaveStream masterStream = new MeteringStream(inputStream, inputStream.WaveFormat.SampleRate / 10);
-                ((MeteringStream)masterStream).StreamVolume += new EventHandler<StreamVolumeEventArgs>(meteringStream_StreamVolume);
+                MeteringStream masterStream = new MeteringStream(inputStream, inputStream.WaveFormat.SampleRate / 10);
+                masterStream.StreamVolume += new EventHandler<StreamVolumeEventArgs>(meteringStream_StreamVolume);
                 return masterStream;
 
             }
