@@ -23,7 +23,7 @@ namespace Erato
 
         private int phrase_total = 0;
 
-        //mftext、mter、grouper子行程物件
+        //mftext、meter、grouper子行程物件
         private Process mftext = new Process();
         private Process meter = new Process();
         private Process grouper = new Process();
@@ -504,21 +504,20 @@ namespace Erato
         #endregion
 
         #region 功能區換頁時對視窗主體做轉換
-        //轉換方法：顯示影音處理視窗
+        //轉換方法：顯示樂譜視窗
         private void ribbonTab5_ActiveChanged(object sender, EventArgs e)
         {
-            // Ribbon tab N selects page N, so tabControl1 needs pages up to index 6. Page 0 is
-            // never chosen from the ribbon.
+            // Ribbon tab N selects page N, so tabControl1 needs pages 0 to 6.
             if (ribbonTab5.Selected)
                 tabControl1.SelectedIndex = 5;
         }
-        //轉換方法：顯示語譜轉弦譜功能視窗
+        //轉換方法：顯示樂句分析視窗
         private void ribbonTab4_ActiveChanged(object sender, EventArgs e)
         {
             if (ribbonTab4.Selected)
                 tabControl1.SelectedIndex = 4;
         }
-        //轉換方法：顯示樂句切分視窗
+        //轉換方法：顯示事件視窗
         private void ribbonTab3_ActiveChanged(object sender, EventArgs e)
         {
             if (ribbonTab3.Selected)
