@@ -8,7 +8,7 @@ using Xunit;
 namespace Erato.Tests
 {
     /// <summary>
-    /// Job 7: the phrase analysis through cmd.exe, mftext, meter and grouper, and the rules that
+    /// The phrase analysis through cmd.exe, mftext, meter and grouper, and the rules that
     /// the form applies to their output.
     /// </summary>
     public class AnalysisTests

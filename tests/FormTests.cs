@@ -5,7 +5,7 @@ using Xunit;
 namespace Erato.Tests
 {
     /// <summary>
-    /// Jobs 1, 3, 9 and 10: the window, its ribbon tabs and panel toggles, About, and closing.
+    /// The window, its ribbon tabs and panel toggles, About, and closing.
     /// </summary>
     public class FormTests
     {

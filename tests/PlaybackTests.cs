@@ -6,7 +6,7 @@ using Xunit;
 namespace Erato.Tests
 {
     /// <summary>
-    /// Jobs 5 and 6: the recording through NAudio, and the MIDI file through the sequencer.
+    /// The recording through NAudio, and the MIDI file through the sequencer.
     /// </summary>
     public class PlaybackTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Erato.Tests
 {
     /// <summary>
-    /// Job 8: the score in groups of three measures, as written or with each phrase as a slur.
+    /// The score in groups of three measures, as written or with each phrase as a slur.
     /// </summary>
     public class ScoreTests
     {
