@@ -74,8 +74,7 @@ namespace Erato.Tests
         private static string Filter(string handler, string file, string output)
         {
             Ribbon_Form form = Ui.Open();
-            typeof(Ribbon_Form).GetField("MusicXML_filePath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .SetValue(form, Path.Combine(Ui.Data, "song_score.xml"));
+            Ui.Set(form, "MusicXML_filePath", Path.Combine(Ui.Data, "song_score.xml"));
             string path = Ui.Get<string>(form, file);
             File.WriteAllText(path, output);
             Ui.Call(form, handler, null, System.EventArgs.Empty);

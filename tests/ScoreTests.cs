@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -33,11 +32,6 @@ namespace Erato.Tests
         private static PSAMControlLibrary.IncipitViewer[] Viewers(Ribbon_Form form)
         {
             return new[] { 1, 2, 3 }.Select(n => Ui.Get<PSAMControlLibrary.IncipitViewer>(form, "incipitViewer" + n)).ToArray();
-        }
-
-        private static void Set(Ribbon_Form form, string name, object value)
-        {
-            typeof(Ribbon_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
         }
 
         [Fact]
@@ -102,10 +96,10 @@ namespace Erato.Tests
             File.WriteAllText(score, "<score-partwise><part id=\"P1\"><measure number=\"1\">" +
                 string.Concat("NRNNRN".Select(c => c == 'R' ? "<note><rest/></note>" : "<note><pitch><step>C</step><octave>4</octave></pitch></note>")) +
                 "</measure></part></score-partwise>");
-            Set(form, "MusicXML_filePath", score);
-            Set(form, "phrase_total", 2);
-            Set(form, "phrase_start", new[] { 0, 2 });
-            Set(form, "phrase_end", new[] { 1, 3 });
+            Ui.Set(form, "MusicXML_filePath", score);
+            Ui.Set(form, "phrase_total", 2);
+            Ui.Set(form, "phrase_start", new[] { 0, 2 });
+            Ui.Set(form, "phrase_end", new[] { 1, 3 });
             Ui.Run(() => Ui.Call(form, "slur"));
             Assert.Equal("0:start 1:R 2:stop 3:start 4:R 5:stop", Slurs(File.ReadAllText(Ui.Get<string>(form, "draw_score"))));
             File.Delete(score);
@@ -117,7 +111,7 @@ namespace Erato.Tests
         {
             Ribbon_Form form = Ui.Open();
             File.Copy(Path.Combine(Ui.Data, "song_score.xml"), Ui.Get<string>(form, "draw_score"), true);
-            Set(form, "MusicXML_filePath", Path.Combine(Ui.Data, "song_score.xml"));
+            Ui.Set(form, "MusicXML_filePath", Path.Combine(Ui.Data, "song_score.xml"));
             Ui.Run(() => Ui.Call(form, "drawScore"));
             string[] groups = Ui.Get<string[]>(form, "display_score");
             foreach (string group in groups)
