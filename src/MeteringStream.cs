@@ -1,16 +1,9 @@
 using System;
 using NAudio.Wave;
+using NAudio.Wave.SampleProviders;
 
 namespace Erato
 {
-    /// <summary>
-    /// The largest absolute sample of each channel over one stretch of the stream.
-    /// </summary>
-    public class StreamVolumeEventArgs : EventArgs
-    {
-        public float[] MaxSampleValues { get; set; }
-    }
-
     /// <summary>
     /// Passes a 32-bit float stream through unchanged and raises StreamVolume after every
     /// samplesPerNotification sample frames read.
