@@ -15,7 +15,7 @@ namespace Erato.Tests
     {
         private static int[] Phrases(Ribbon_Form form)
         {
-            return ((IEnumerable)Ui.Get<object>(form, "phrase")).Cast<object>().Select(n => Ui.Get<int>(n, "phrase")).ToArray();
+            return Ui.Get<IEnumerable>(form, "phrase").Cast<object>().Select(n => Ui.Get<int>(n, "phrase")).ToArray();
         }
 
         [Fact]
