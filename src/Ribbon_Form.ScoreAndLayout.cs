@@ -237,7 +237,6 @@ namespace Erato
             //"properties" is the part of the score that contain all the variables contain in
             //"<attributes></attributes> of the MusicXML. 
             //You can make any changes to the initial variables of the score in C# code
-
             XmlElement properties = XmlCollection.CreateElement("attributes");
             XmlElement divisions = XmlCollection.CreateElement("divisions");
             // The first measure must carry the same attributes as in drawScore, or this throws
